@@ -15,7 +15,7 @@ public class RTProtoSerializerTests
 		return BitConverter.ToString(stream.ToArray());
 	}
 
-	private static T Read<T>(string hex, T into = null) where T : class
+	private static T Read<T>(string hex, object into = null)
 	{
 		byte[] bytes = hex.Length == 0 ? new byte[0] : Array.ConvertAll(hex.Split('-'), b => Convert.ToByte(b, 16));
 		return (T)model.Deserialize(new MemoryStream(bytes), into, typeof(T));
@@ -47,28 +47,27 @@ public class RTProtoSerializerTests
 		Assert.Equal(5, result.room_id);
 	}
 
-	[Theory]
-	[InlineData(ChatType.Room, "00")]
-	[InlineData(ChatType.NewRoomOnly, "0A")]
-	[InlineData(ChatType.OldRoomOnly, "0B")]
-	[InlineData(ChatType.Urgent, "14")]
-	public void Chat(ChatType mode, string wire)
+	[Fact]
+	public void Chat()
 	{
-		Assert.Equal("08-" + wire + "-12-02-68-69", Write(new Chat { mode = mode, message = "hi" }));
-		var chat = Read<Chat>("08-" + wire + "-12-02-68-69");
-		Assert.Equal(mode, chat.mode);
-		Assert.Equal("hi", chat.message);
+		foreach(var (mode, wire) in new[] { (ChatType.Room, "00"), (ChatType.NewRoomOnly, "0A"), (ChatType.OldRoomOnly, "0B"), (ChatType.Urgent, "14") })
+		{
+			Assert.Equal("08-" + wire + "-12-02-68-69", Write(new Chat { mode = mode, message = "hi" }));
+			var chat = Read<Chat>("08-" + wire + "-12-02-68-69");
+			Assert.Equal(mode, chat.mode);
+			Assert.Equal("hi", chat.message);
+
+			string notify = "08-" + wire + "-12-01-61-1A-01-62-20-09";
+			Assert.Equal(notify, Write(new ChatNotify { mode = mode, nickname = "a", message = "b", user_seq = 9 }));
+			var read = Read<ChatNotify>(notify);
+			Assert.Equal(mode, read.mode);
+			Assert.Equal("a", read.nickname);
+			Assert.Equal("b", read.message);
+			Assert.Equal(9L, read.user_seq);
+		}
 
 		Assert.Equal("08-01", Write(new ChatResult { result = true }));
 		Assert.True(Read<ChatResult>("08-01").result);
-
-		string notify = "08-" + wire + "-12-01-61-1A-01-62-20-09";
-		Assert.Equal(notify, Write(new ChatNotify { mode = mode, nickname = "a", message = "b", user_seq = 9 }));
-		var read = Read<ChatNotify>(notify);
-		Assert.Equal(mode, read.mode);
-		Assert.Equal("a", read.nickname);
-		Assert.Equal("b", read.message);
-		Assert.Equal(9L, read.user_seq);
 	}
 
 	[Fact]
@@ -93,10 +92,10 @@ public class RTProtoSerializerTests
 	public void EnumsAsRootValues()
 	{
 		Assert.Equal("08-89-27", Write(MessageType.Pong));
-		Assert.Equal(MessageType.Pong, (MessageType)model.Deserialize(new MemoryStream(new byte[] { 0x08, 0x89, 0x27 }), null, typeof(MessageType)));
+		Assert.Equal(MessageType.Pong, Read<MessageType>("08-89-27"));
 
 		Assert.Equal("08-0B", Write(ChatType.OldRoomOnly));
-		Assert.Equal(ChatType.OldRoomOnly, (ChatType)model.Deserialize(new MemoryStream(new byte[] { 0x08, 0x0B }), null, typeof(ChatType)));
+		Assert.Equal(ChatType.OldRoomOnly, Read<ChatType>("08-0B"));
 	}
 
 	[Fact]
@@ -118,7 +117,7 @@ public class RTProtoSerializerTests
 		Assert.Throws<ProtoException>(() => Write(new Chat { mode = (ChatType)5 }));
 		Assert.Throws<ProtoException>(() => Write((MessageType)3));
 		Assert.Throws<ProtoException>(() => Read<ChatNotify>("08-05"));
-		Assert.Throws<ProtoException>(() => model.Deserialize(new MemoryStream(new byte[] { 0x08, 0x02 }), null, typeof(MessageType)));
+		Assert.Throws<ProtoException>(() => Read<MessageType>("08-02"));
 		Assert.Throws<InvalidOperationException>(() => Write(new Unlisted()));
 	}
 
@@ -156,7 +155,7 @@ public class RTProtoSerializerTests
 		Assert.Equal(2, Read<ChangeRoom>("08-01-08-02").room_id);
 
 		var existing = new UserLogin { user_seq = 1, token = "t" };
-		var read = Read("08-05", existing);
+		var read = Read<UserLogin>("08-05", existing);
 		Assert.Same(existing, read);
 		Assert.Equal(5, read.user_seq);
 		Assert.Equal("t", read.token);
