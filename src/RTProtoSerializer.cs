@@ -773,11 +773,11 @@ public sealed class RTProtoSerializer : TypeModel
 			// Enums are value types, so unboxing a null value would throw. The helpers pass a
 			// default value instead.
 			case 5:
-				return _5(value, reader);
+				return ReadChatType(value, reader);
 			case 6:
 				return Read((Connected)value, reader);
 			case 7:
-				return _7(value, reader);
+				return ReadMessageType(value, reader);
 			case 8:
 				return Read((Ping)value, reader);
 			case 9:
@@ -795,10 +795,10 @@ public sealed class RTProtoSerializer : TypeModel
     /// <summary>
     /// The incoming value is only used for its type, because Read(ChatType) does not use obj.
     /// </summary>
-    internal static object _5(object value, ProtoReader reader) { if(value==null) return Read(default(ChatType), reader); else return Read((ChatType)value, reader); }
+    internal static object ReadChatType(object value, ProtoReader reader) { if(value==null) return Read(default(ChatType), reader); else return Read((ChatType)value, reader); }
 
     /// <summary>
-    /// This follows the same null rule as _5, applied to MessageType.
+    /// This follows the same null rule as ReadChatType, applied to MessageType.
     /// </summary>
-    internal static object _7(object value, ProtoReader reader) { if(value==null) return Read(default(MessageType), reader); else return Read((MessageType)value, reader); }
+    internal static object ReadMessageType(object value, ProtoReader reader) { if(value==null) return Read(default(MessageType), reader); else return Read((MessageType)value, reader); }
 }
