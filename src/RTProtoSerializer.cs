@@ -83,7 +83,7 @@ public sealed class RTProtoSerializer : TypeModel
 		// A room_id of 0 is left out, so a reader cannot tell 0 from a missing field. Either way
 		// room_id keeps its default of 0 or the value already on the object.
 		int field0= obj.room_id;
-        if(field0 != (int)0)
+        if(field0 != 0)
         {
 		    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		    ProtoWriter.WriteInt32(field0, writer);
@@ -129,16 +129,16 @@ public sealed class RTProtoSerializer : TypeModel
 		switch(field)
 		{
 			case ChatType.Room:
-				ProtoWriter.WriteInt32((int)0, writer);
+				ProtoWriter.WriteInt32(0, writer);
 				break;
 			case ChatType.NewRoomOnly:
-				ProtoWriter.WriteInt32((int)10, writer);
+				ProtoWriter.WriteInt32(10, writer);
 				break;
 			case ChatType.OldRoomOnly:
-				ProtoWriter.WriteInt32((int)11, writer);
+				ProtoWriter.WriteInt32(11, writer);
 				break;
 			case ChatType.Urgent:
-				ProtoWriter.WriteInt32((int)20, writer);
+				ProtoWriter.WriteInt32(20, writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(writer, field);
@@ -169,16 +169,16 @@ public sealed class RTProtoSerializer : TypeModel
 					int val0 = reader.ReadInt32();
 					switch (val0)
 					{
-						case (int)0:
+						case 0:
 							field = ChatType.Room;
 							break;
-						case (int)10:
+						case 10:
 							field = ChatType.NewRoomOnly;
 							break;
-						case (int)11:
+						case 11:
 							field = ChatType.OldRoomOnly;
 							break;
-						case (int)20:
+						case 20:
 							field = ChatType.Urgent;
 							break;
 						default:
@@ -214,16 +214,16 @@ public sealed class RTProtoSerializer : TypeModel
 		switch(field)
 		{
 			case ChatType.Room:
-				ProtoWriter.WriteInt32((int)0, writer);
+				ProtoWriter.WriteInt32(0, writer);
 				break;
 			case ChatType.NewRoomOnly:
-				ProtoWriter.WriteInt32((int)10, writer);
+				ProtoWriter.WriteInt32(10, writer);
 				break;
 			case ChatType.OldRoomOnly:
-				ProtoWriter.WriteInt32((int)11, writer);
+				ProtoWriter.WriteInt32(11, writer);
 				break;
 			case ChatType.Urgent:
-				ProtoWriter.WriteInt32((int)20, writer);
+				ProtoWriter.WriteInt32(20, writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(writer, field);
@@ -246,7 +246,7 @@ public sealed class RTProtoSerializer : TypeModel
 
 		// A user_seq of 0 is left out, just as room_id is in the result messages.
 		long field2= obj.user_seq;
-        if(field2 != (long)0)
+        if(field2 != 0)
         {
 		    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		    ProtoWriter.WriteInt64(field2, writer);
@@ -266,16 +266,16 @@ public sealed class RTProtoSerializer : TypeModel
 					int val0 = reader.ReadInt32();
 					switch (val0)
 					{
-						case (int)0:
+						case 0:
 							field = ChatType.Room;
 							break;
-						case (int)10:
+						case 10:
 							field = ChatType.NewRoomOnly;
 							break;
-						case (int)11:
+						case 11:
 							field = ChatType.OldRoomOnly;
 							break;
-						case (int)20:
+						case 20:
 							field = ChatType.Urgent;
 							break;
 						default:
@@ -350,16 +350,16 @@ public sealed class RTProtoSerializer : TypeModel
 		switch(obj)
 		{
 			case ChatType.Room:
-				ProtoWriter.WriteInt32((int)0, writer);
+				ProtoWriter.WriteInt32(0, writer);
 				break;
 			case ChatType.NewRoomOnly:
-				ProtoWriter.WriteInt32((int)10, writer);
+				ProtoWriter.WriteInt32(10, writer);
 				break;
 			case ChatType.OldRoomOnly:
-				ProtoWriter.WriteInt32((int)11, writer);
+				ProtoWriter.WriteInt32(11, writer);
 				break;
 			case ChatType.Urgent:
-				ProtoWriter.WriteInt32((int)20, writer);
+				ProtoWriter.WriteInt32(20, writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(writer, obj);
@@ -376,16 +376,16 @@ public sealed class RTProtoSerializer : TypeModel
 		int value = reader.ReadInt32();
 		switch(value)
 		{
-		    case (int)0:
+		    case 0:
 			    ret = ChatType.Room;
 				break;
-		    case (int)10:
+		    case 10:
 			    ret = ChatType.NewRoomOnly;
 				break;
-		    case (int)11:
+		    case 11:
 			    ret = ChatType.OldRoomOnly;
 				break;
-		    case (int)20:
+		    case 20:
 			    ret = ChatType.Urgent;
 				break;
 			default:
@@ -402,7 +402,7 @@ public sealed class RTProtoSerializer : TypeModel
         // When dummy is 0, the message is sent with no known fields at all. Only extension data,
         // if there is any, follows.
         uint field = obj.dummy;
-        if(field != (uint)0)
+        if(field != 0)
         {
 		    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		    ProtoWriter.WriteUInt32(field, writer);
@@ -441,34 +441,34 @@ public sealed class RTProtoSerializer : TypeModel
 		switch(obj)
 		{
 			case MessageType.UserLogin:
-				ProtoWriter.WriteInt32((int)1, writer);
+				ProtoWriter.WriteInt32(1, writer);
 				break;
 			case MessageType.ChangeRoom:
-				ProtoWriter.WriteInt32((int)10, writer);
+				ProtoWriter.WriteInt32(10, writer);
 				break;
 			case MessageType.Chat:
-				ProtoWriter.WriteInt32((int)11, writer);
+				ProtoWriter.WriteInt32(11, writer);
 				break;
 			case MessageType.Connected:
-				ProtoWriter.WriteInt32((int)1000, writer);
+				ProtoWriter.WriteInt32(1000, writer);
 				break;
 			case MessageType.Ping:
-				ProtoWriter.WriteInt32((int)1001, writer);
+				ProtoWriter.WriteInt32(1001, writer);
 				break;
 			case MessageType.UserLoginResult:
-				ProtoWriter.WriteInt32((int)2000, writer);
+				ProtoWriter.WriteInt32(2000, writer);
 				break;
 			case MessageType.ChangeRoomResult:
-				ProtoWriter.WriteInt32((int)2001, writer);
+				ProtoWriter.WriteInt32(2001, writer);
 				break;
 			case MessageType.ChatResult:
-				ProtoWriter.WriteInt32((int)2100, writer);
+				ProtoWriter.WriteInt32(2100, writer);
 				break;
 			case MessageType.ChatNotify:
-				ProtoWriter.WriteInt32((int)2101, writer);
+				ProtoWriter.WriteInt32(2101, writer);
 				break;
 			case MessageType.Pong:
-				ProtoWriter.WriteInt32((int)5001, writer);
+				ProtoWriter.WriteInt32(5001, writer);
 				break;
 			default:
 				ProtoWriter.ThrowEnumException(writer, obj);
@@ -484,34 +484,34 @@ public sealed class RTProtoSerializer : TypeModel
 		int value = reader.ReadInt32();
 		switch(value)
 		{
-		    case (int)1:
+		    case 1:
 			    ret = MessageType.UserLogin;
 				break;
-		    case (int)10:
+		    case 10:
 			    ret = MessageType.ChangeRoom;
 				break;
-		    case (int)11:
+		    case 11:
 			    ret = MessageType.Chat;
 				break;
-		    case (int)1000:
+		    case 1000:
 			    ret = MessageType.Connected;
 				break;
-		    case (int)1001:
+		    case 1001:
 			    ret = MessageType.Ping;
 				break;
-		    case (int)2000:
+		    case 2000:
 			    ret = MessageType.UserLoginResult;
 				break;
-		    case (int)2001:
+		    case 2001:
 			    ret = MessageType.ChangeRoomResult;
 				break;
-		    case (int)2100:
+		    case 2100:
 			    ret = MessageType.ChatResult;
 				break;
-		    case (int)2101:
+		    case 2101:
 			    ret = MessageType.ChatNotify;
 				break;
-		    case (int)5001:
+		    case 5001:
 			    ret = MessageType.Pong;
 				break;
 			default:
@@ -663,7 +663,7 @@ public sealed class RTProtoSerializer : TypeModel
 		// room_id is left out when it is 0. The result field is always written, so a false result
 		// still takes up bytes on the wire.
 		int field0= obj.room_id;
-        if(field0 != (int)0)
+        if(field0 != 0)
         {
 		    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		    ProtoWriter.WriteInt32(field0, writer);
